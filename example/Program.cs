@@ -13,9 +13,10 @@ while (Console.ReadLine() is string line)
     Input.down = held.Except(Input.held).ToHashSet();
     Input.held = held;
     Call("Update");
-    // The animator controller's part: start the parameter's state, then play half a second of it.
+    // The animator controller's part: start the parameter's state, in transition for a frame, then play half a second of it.
     var name = states[animator.parameter] + "Animation";
-    if (!animator.state.IsName(name)) animator.state = new AnimatorStateInfo { name = name };
+    animator.transition = !animator.state.IsName(name);
+    if (animator.transition) (animator.previous, animator.state) = (animator.state, new AnimatorStateInfo { name = name });
     animator.state.normalizedTime += 0.5f;
     Console.WriteLine($"{animator.parameter} {name}");
 }

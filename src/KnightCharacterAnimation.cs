@@ -71,7 +71,7 @@ public class KnightCharacterAnimation : MonoBehaviour
             return;
         }
         // Idle
-        if (currentState.normalizedTime >= 1 && !currentState.IsName("IdleAnimation"))
+        if (currentState.normalizedTime >= 1 && !currentState.IsName("IdleAnimation") && !animator.IsInTransition(0))
         {
             SetAnimation(0);
             return;

@@ -23,9 +23,12 @@ public struct AnimatorStateInfo
 public class Animator
 {
     public int parameter;
-    public AnimatorStateInfo state;
+    public AnimatorStateInfo state, previous;
+    public bool transition;
 
-    public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => state;
+    public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => transition ? previous : state;
+
+    public bool IsInTransition(int layer) => transition;
 
     public void SetInteger(string name, int value) => parameter = value;
 }

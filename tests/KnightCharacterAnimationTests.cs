@@ -21,6 +21,6 @@ public class KnightCharacterAnimationTests
         Assert.Equal("1 2 2 2 0", Run("qe", "W", "W", "W", ""));
 
     [Fact]
-    public void PressedKeyDoesNotRestartItsPlayingAnimation() =>
-        Assert.Equal("3 3 0 0", Run("E", "", "E", ""));
+    public void PressedKeyPlaysItsAnimationOnceThrough() =>
+        Assert.Equal("3 3 0 0 2 2 3 3", Run("E", "", "E", "", "W", "W", "E", ""));
 }
